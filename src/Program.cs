@@ -1,0 +1,10 @@
+namespace Graph_visualization
+{
+    class Program
+    {
+        static void Main()
+        {
+            Draw.DrawGraph();
+        }
+    }
+}
