@@ -15,8 +15,7 @@ namespace Graph_visualization
         public static void DrawGraph()
         {
             var _graph = new AdjacencyGraph<string, TaggedEdge<string, string>>();
-            StreamReader din;
-            din = new StreamReader("graph.txt");
+            using StreamReader din = new StreamReader("graph.txt");
             // File layout: a node count, one node name per line, then a link count, then three
             // lines per link: source, target, label.
             int N = int.Parse(din.ReadLine());

@@ -35,6 +35,7 @@ namespace Graph_visualization
             File.WriteAllText("graph.txt", "1\nA\n1\nA\nB\nx\n");
             Assert.ThrowsAny<Exception>(Draw.DrawGraph);
             Assert.False(File.Exists("blablabla.dot"));
+            File.WriteAllText("graph.txt", "");
         }
     }
 }

@@ -44,7 +44,7 @@ namespace QuickGraph.Graphviz
         public event FormatVertexEventHandler<TVertex> FormatVertex;
         public event FormatEdgeAction<TVertex, TEdge> FormatEdge;
 
-        public string Generate(IDotEngine engine, string outputFileName)
+        public void Generate(IDotEngine engine, string outputFileName)
         {
             var ids = new Dictionary<TVertex, int>();
             string dot = "digraph {\n";
@@ -65,10 +65,10 @@ namespace QuickGraph.Graphviz
                 dot += $"{ids[edge.Source]} -> {ids[edge.Target]} [{Attribute("label", f.Label.Value)}"
                     + $"{Attribute("fontname", f.Font?.Name)}{Attribute("fontsize", f.Font?.Size)}];\n";
             }
-            return engine.Run(imageType, dot + "}\n", Path.Combine(path, outputFileName));
+            engine.Run(imageType, dot + "}\n", Path.Combine(path, outputFileName));
         }
 
-        // name="value", if set; text is escaped to show as given.
+        // name="value", escaped, if set.
         static string Attribute(string name, object value)
         {
             string text = value as string ?? FormattableString.Invariant($"{value}").ToLowerInvariant();
