@@ -14,7 +14,7 @@ namespace Graph_visualization
         static string DotFileName = "blablabla.dot";
         public static void DrawGraph()
         {
-            var _graph = new AdjacencyGraph<string, TaggedEdge<string, string>>();
+            var graph = new AdjacencyGraph<string, TaggedEdge<string, string>>();
             using StreamReader din = new StreamReader("graph.txt");
             // File layout: a node count, one node name per line, then a link count, then three
             // lines per link: source, target, label.
@@ -22,7 +22,7 @@ namespace Graph_visualization
             for (int i = 0; i < N; i++)
             {
                 string v = din.ReadLine();
-                _graph.AddVertex(v);
+                graph.AddVertex(v);
             }
             // Links are not checked against the node list, so a link naming an unlisted node is
             // not caught while reading.
@@ -32,11 +32,11 @@ namespace Graph_visualization
                 string st= din.ReadLine();
                 string to= din.ReadLine();
                 string name = din.ReadLine();
-                _graph.AddEdge(new TaggedEdge<string, string>(st, to, name));
+                graph.AddEdge(new TaggedEdge<string, string>(st, to, name));
             }
             // The Png image type is passed along, but FileDotEngine ignores it, so only DOT text
             // is written.
-            var gv = new GraphvizAlgorithm<string, TaggedEdge<string, string>>(_graph, ".\\", QuickGraph.Graphviz.Dot.GraphvizImageType.Png);
+            var gv = new GraphvizAlgorithm<string, TaggedEdge<string, string>>(graph, ".\\", QuickGraph.Graphviz.Dot.GraphvizImageType.Png);
             gv.FormatVertex += new FormatVertexEventHandler<string>(FormatVertex);
             gv.FormatEdge += new FormatEdgeAction<string, TaggedEdge<string, string>>(FormatEdge);
             gv.Generate(new FileDotEngine(), DotFileName);
