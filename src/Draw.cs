@@ -37,8 +37,8 @@ namespace Graph_visualization
             // The Png image type is passed along, but FileDotEngine ignores it, so only DOT text
             // is written.
             var gv = new GraphvizAlgorithm<string, TaggedEdge<string, string>>(graph, ".\\", QuickGraph.Graphviz.Dot.GraphvizImageType.Png);
-            gv.FormatVertex += new FormatVertexEventHandler<string>(FormatVertex);
-            gv.FormatEdge += new FormatEdgeAction<string, TaggedEdge<string, string>>(FormatEdge);
+            gv.FormatVertex += FormatVertex;
+            gv.FormatEdge += FormatEdge;
             gv.Generate(new FileDotEngine(), DotFileName);
         }
         static void FormatVertex(object sender, FormatVertexEventArgs<string> e)
